@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Globalization;
 using System.Security.Cryptography;
 using Microsoft.Win32;
-using SEWebInstall.Properties;
 using System.Management;
 using System.Diagnostics;
 using System.DirectoryServices.AccountManagement;
@@ -75,6 +74,7 @@ namespace SEWebInstall
                 // Assigned only when no exception is thrown. On failure the caller's value is left
                 // as it was and bEdgePresent stays false.
                 strVersion = strSolidEdgeVersion;
+                SEWebInstallTelemetryData.strPrevVersion = strSolidEdgeVersion;
             }
             catch (System.Exception )
             {
