@@ -1,0 +1,192 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SEWebInstall.Tests
+{
+    public class InstallFlowTests
+    {
+        static Control Ctl(Form form, string strName) => form.Controls.Find(strName, true).Single();
+
+        [Fact]
+        public void InstallLocationEnablesNextOnlyForARootedPathAndBrowseAddsTheDefaultFolder()
+        {
+            using (Installer installer = new Installer())
+            {
+                frmSEWebInstall main = installer.ShowMain();
+                Control txt = Ctl(main, "txtInstallLocation"), next = Ctl(main, "btnNext");
+                foreach (string strPath in new[] { "   ", "relative\\folder" })
+                {
+                    txt.Text = strPath;
+                    Assert.False(next.Enabled);
+                    Installer.Click(main, "btnNext_Click");
+                    Assert.False(installer.Progress.Visible);
+                    Assert.True(main.Visible);
+                }
+                txt.Text = installer.Folder;
+                Assert.True(next.Enabled);
+
+                FolderBrowserDialog dlg = (FolderBrowserDialog)Installer.Field(main, "dlgFolderBrowse");
+                dlg.SelectedPath = installer.Folder;
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
+                timer.Tick += (s, e) =>
+                {
+                    Form browser = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != main && f.Visible && f.Modal);
+                    if (browser != null)
+                    {
+                        timer.Dispose();
+                        ((Button)browser.AcceptButton).PerformClick();
+                    }
+                };
+                timer.Start();
+                Installer.Click(main, "btnBowse_Click");
+                Assert.Equal(installer.Folder + "\\" + SEWebInstallConstants.SE_DEFAULT_INSTALL_FOLDER, txt.Text);
+            }
+        }
+
+        [Fact]
+        public void NextSetsRootFolderAndEnglishOptionAndOpensTheProgressWindow()
+        {
+            using (Installer installer = new Installer())
+            {
+                installer.WriteIni();
+                frmSEWebInstall main = installer.ShowMain();
+                // The progress window's own steps are the other tests' subject.
+                Installer.Detach(installer.Progress, "Shown", "frmProgressShown");
+                Ctl(main, "txtInstallLocation").Text = installer.Folder;
+                ((CheckBox)Ctl(main, "chkInstallEnglish")).Checked = true;
+
+                Installer.Click(main, "btnNext_Click");
+
+                Assert.Equal(new DriveInfo(installer.Folder).Name + "\\SEWebInstall", SEWebInstallConstants.STR_ROOT_FOLDER);
+                Assert.True(SEWebInstallConstants.SE_INSTALL_ENGLISH);
+                Assert.True(SEWebInstallConstants.DOWNLAOD_URL_VALID);
+                Assert.False(main.Visible);
+                Assert.True(installer.Progress.Visible);
+            }
+        }
+
+        static void ClickNext(Installer installer, string strLocation)
+        {
+            Ctl(installer.Main, "txtInstallLocation").Text = strLocation;
+            Installer.Click(installer.Main, "btnNext_Click");
+        }
+
+        [Fact]
+        public void DownloadFetchesThePackageChecksItAndStopsOnAnInvalidOne()
+        {
+            using (Installer installer = new Installer())
+            {
+                installer.WriteIni();
+                installer.ShowMain();
+                ClickNext(installer, installer.Folder);
+                Installer.PumpUntil(() => installer.LogText.Contains("Downloaded package is invalid. Terminating"));
+
+                string strPackage = SEWebInstallConstants.STR_ROOT_FOLDER + "\\Solid_Edge_Web_Package_2026.exe";
+                string strSha = BitConverter.ToString(SHA512.Create().ComputeHash(installer.Package)).Replace("-", "").ToLower();
+                Assert.Contains("GET /PackageZ/Solid_Edge_Web_Package_2026.exe", installer.Requests);
+                Assert.Contains("***End Download", installer.LogText);
+                Assert.Contains("IsSEFileChecksumValid fail Package File:" + strPackage + " - Computed checksum :" + strSha, installer.LogText);
+                Assert.False(File.Exists(strPackage));
+            }
+        }
+
+        [Fact]
+        public void UnpackInstallAndUpdateRunTheHostProgramsThenGoOnToActivation()
+        {
+            using (Installer installer = new Installer())
+            {
+                Assert.True(SEWebInstallUtilities.WriteIniFileFromParamTags());
+                // No stand-in package passes the SHA-512 check: begin as after an earlier valid download.
+                SEWebInstallConstants.DownloadFiles.Clear();
+                SEWebInstallConstants.bValidPackage = true;
+                SEWebInstallConstants.SE_INSTALL_ENGLISH = true;
+                string strRoot = Path.Combine(installer.Folder, "SEWebInstall");
+                string strLocation = Path.Combine(installer.Folder, "Solid Edge 2026");
+                SEWebInstallConstants.STR_ROOT_FOLDER = strRoot;
+                Directory.CreateDirectory(strRoot);
+                Installer.PlaceHostProgram(strRoot + "\\" + SEWebInstallConstants.SE_EVAL_PACKAGE_NAME);
+
+                Ctl(installer.ShowMain(), "txtInstallLocation").Text = strLocation;
+                installer.Progress.Show();
+                Installer.PumpUntil(() => installer.LogText.Contains("***Activate license end"));
+
+                string[] calls = installer.HostCalls;
+                Assert.Equal(4, calls.Length);
+                Assert.Equal(strRoot + "/Solid_Edge_Web_Package_2026.exe [-o" + strRoot + "]", calls[0]);
+                string strTemp = Path.GetTempPath();
+                Assert.Equal(strRoot + "/Solid Edge/setup.exe [/s] [/clone_wait] [/v/qn] [/vINSTALLDIR=\"" + strLocation + "\"]" +
+                    " [/vUSERFILESPEC=\"" + strLocation + "\\Preferences\\SELicense.lic\"] [/vINSTALLENGLISH=Yes]" +
+                    " [/v/l*v \"" + strTemp + (strTemp.EndsWith("\\") ? "" : "\\") + "SESilentInstall.log\"]", calls[1]);
+                Assert.Equal(strRoot + "/Solid Edge/Update/Solid_Edge_MSI_MP3.exe", calls[2]);
+                Assert.Equal(strLocation + "/Program/SELicWiz.exe [ACID=0000000000000000]", calls[3]);
+                Assert.Contains("***End SE Installation", installer.LogText);
+            }
+        }
+
+        [Fact]
+        public void ActivationCopiesTheIniToPreferencesAndStartsTheLicenceWizard()
+        {
+            using (Installer installer = new Installer())
+            {
+                Assert.True(SEWebInstallUtilities.WriteIniFileFromParamTags());
+                SEWebInstallConstants.B_PROCEED_TO_LICENSE_ACTIVATION = true;
+                string strLocation = Path.Combine(installer.Folder, "Solid Edge 2026");
+                string strPreferences = strLocation + "\\Preferences\\";
+                Directory.CreateDirectory(strPreferences);
+                File.WriteAllText(strPreferences + "SEDownload_Info.ini", "earlier copy");
+                Installer.PlaceHostProgram(strLocation + "\\Program\\SELicWiz.exe");
+
+                Ctl(installer.ShowMain(), "txtInstallLocation").Text = strLocation;
+                installer.Progress.Show();
+                Installer.PumpUntil(() => installer.LogText.Contains("***Activate license end"));
+
+                string strIni = "";
+                SEWebInstallUtilities.GetPackageIniFileLocation(ref strIni);
+                Assert.Equal(File.ReadAllText(strIni), File.ReadAllText(strPreferences + "SEDownload_Info.ini"));
+                Assert.Equal("earlier copy", File.ReadAllText(strPreferences + "SEDownload_Info_0.ini"));
+                Assert.Equal(new[] { strLocation + "/Program/SELicWiz.exe [ACID=0000000000000000]" }, installer.HostCalls);
+                Assert.Equal(100, ((ProgressBar)Installer.Field(installer.Progress, "prgActivate")).Value);
+            }
+        }
+
+        [Fact]
+        public void CancelAsksAndEndsTheProgramOnlyOnYesAndStopsADownload()
+        {
+            using (Installer installer = new Installer())
+            {
+                frmSEWebInstall main = installer.ShowMain();
+                Installer.Answer(DialogResult.No);
+                Installer.Click(main, "btnCancel_Click");
+                Assert.True(main.Visible);
+                Installer.Answer(DialogResult.Yes);
+                Installer.Click(main, "btnCancel_Click");
+                Assert.False(main.Visible);
+            }
+            using (System.Threading.ManualResetEvent release = new System.Threading.ManualResetEvent(false))
+            using (Installer installer = new Installer())
+            {
+                // The package download hangs until the test ends.
+                installer.WriteIni(ctx => { if (ctx.Request.HttpMethod == "GET") release.WaitOne(); return 200; });
+                installer.ShowMain();
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    if (installer.LogText.Contains("Begin WebPackageDownloadManager"))
+                    {
+                        timer.Dispose();
+                        Installer.Answer(DialogResult.Yes);
+                        Installer.Click(installer.Progress, "btnCancel_Click");
+                    }
+                };
+                timer.Start();
+                ClickNext(installer, installer.Folder);
+                Installer.PumpUntil(() => installer.LogText.Contains("User Termination during Download."));
+                release.Set();
+            }
+        }
+    }
+}
