@@ -675,10 +675,7 @@ namespace SEWebInstall
                 swWriteIni.Flush();
                 swWriteIni.Close();
                 // Any logged parse problem keeps bParseStatus false for the rest of the method.
-                if (bParseStatus)
-                {
-                    bResult = true;
-                }
+                bResult = bParseStatus;
             }
             catch (System.Exception e)
             {

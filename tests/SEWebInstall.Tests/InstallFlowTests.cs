@@ -188,5 +188,97 @@ namespace SEWebInstall.Tests
                 release.Set();
             }
         }
+
+        [Fact]
+        public void DownloadRetriesAFailedPartAndDropsAForbiddenOne()
+        {
+            using (Installer installer = new Installer())
+            {
+                int gets = 0;
+                // The first request fails, the retried one is refused.
+                installer.WriteIni(ctx => ctx.Request.HttpMethod != "GET" ? 200 : ++gets == 1 ? 500 : 403);
+                installer.ShowMain();
+                // With its only part dropped the download never completes: cancel it then.
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    if (installer.LogText.Contains("Down load URL is not valid:"))
+                    {
+                        timer.Dispose();
+                        Installer.Answer(DialogResult.Yes);
+                        Installer.Click(installer.Progress, "btnCancel_Click");
+                    }
+                };
+                timer.Start();
+                ClickNext(installer, installer.Folder);
+                Installer.PumpUntil(() => installer.LogText.Contains("User Termination during Download."));
+
+                string strPackage = SEWebInstallConstants.STR_ROOT_FOLDER + "\\Solid_Edge_Web_Package_2026.exe";
+                Assert.Equal(2, gets);
+                Assert.Contains("Down load of file:" + strPackage + " has to restart", installer.LogText);
+                Assert.Contains("Down load of file:" + strPackage + " has restarted", installer.LogText);
+                Assert.Empty(SEWebInstallConstants.DownloadFilesToRestart);
+                Assert.False(File.Exists(strPackage));
+            }
+        }
+
+        [Fact]
+        public void PackageListStopsAt28EntriesAndChecksumsFollowTheFileCount()
+        {
+            using (new Installer())
+            {
+                Assert.True(SEWebInstallUtilities.WriteIniFileFromParamTags());
+                Assert.Equal(28, SEWebInstallConstants.DownloadFiles.Count);
+                Assert.Equal("Solid_Edge_Web_Package_2026.7z.027", SEWebInstallConstants.DownloadFiles.Keys.Last());
+                SEWebInstallPackageCodes codes = new SEWebInstallPackageCodes();
+                Assert.StartsWith("4396eaf9", codes.GetPackageCode("C:\\SEWebInstall\\Solid_Edge_Web_Package_2026.exe"));
+
+                // An entry no checksum counts is dropped by the progress window.
+                SEWebInstallConstants.DownloadFiles.Add("notes.txt", "https://packages.example/notes.txt");
+                using (frmProgress progress = new frmProgress())
+                    Installer.Call(progress, "ValidateChunkUrls");
+                Assert.Equal(28, SEWebInstallConstants.DownloadFiles.Count);
+                Assert.DoesNotContain("notes.txt", SEWebInstallConstants.DownloadFiles.Keys);
+            }
+            using (Installer installer = new Installer())
+            {
+                installer.WriteIni();
+                Assert.Single(SEWebInstallConstants.DownloadFiles);
+                Assert.StartsWith("5a7b9f7b", new SEWebInstallPackageCodes().GetPackageCode("Solid_Edge_Web_Package_2026.exe"));
+            }
+        }
+
+        [Fact]
+        public void IniWithAMalformedDateOrVersionIsWrittenButRefused()
+        {
+            using (new Installer())
+            {
+                string strIni = "";
+                SEWebInstallUtilities.GetPackageIniFileLocation(ref strIni);
+                SEWebInstallIniParamTags.INI_PARAM_DATE_TIME_GENERATED = "2026-02-07 06:06";
+                Assert.False(SEWebInstallUtilities.WriteIniFileFromParamTags());
+                Assert.Contains("DateTimeGenerated=2026-02-07 06:06", File.ReadAllLines(strIni));
+            }
+            using (new Installer())
+            {
+                string strIni = "";
+                SEWebInstallUtilities.GetPackageIniFileLocation(ref strIni);
+                SEWebInstallIniParamTags.INI_PARAM_VERSION = "v222#xxxx>";
+                Assert.False(SEWebInstallUtilities.WriteIniFileFromParamTags());
+                Assert.Contains("Version=v222", File.ReadAllLines(strIni));
+            }
+        }
+
+        [Fact]
+        public void DiskSpaceCheckRefusesADriveWithTooLittleSpace()
+        {
+            using (Installer installer = new Installer())
+            {
+                SEWebInstallConstants.SE_MIN_DISK_SPACE_REQUIRED_IN_KB = new DriveInfo(installer.Folder).AvailableFreeSpace;
+                string strLocation = installer.Folder;
+                Assert.False(SEWebInstallUtilities.HasEnoughDiskSpace(ref strLocation, true));
+                Assert.Equal("\\SEWebInstall", SEWebInstallConstants.STR_ROOT_FOLDER);
+            }
+        }
     }
 }
