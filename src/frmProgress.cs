@@ -2040,29 +2040,29 @@ namespace SEWebInstall
             SEWebInstallVideoLinks cls = new SEWebInstallVideoLinks();
             strFireFoxPath = cls.GetFirefoxPath();
             strBrowser = SEWebInstallUtilities.GetActiveBrowserPath();
-            // The browser command is split at its first -. The text before it, trimmed, is the
-            // executable, and the rest are its arguments with %1 removed. For example, C:\b\x.exe
-            // -url %1 gives C:\b\x.exe, with -url followed by the URL.
-            strCmd = strBrowser.Substring(0, strBrowser.IndexOf("-"));
-            strCmd = strCmd.Trim();
-            strArgument = strBrowser.Substring(strBrowser.IndexOf("-"));
-            strArgument = strArgument.Replace("%1", "");
-
-            if (!strFireFoxPath.Equals("") && 
-                strCmd.Contains(strFireFoxPath))
-            {
-                // For firefox no argument
-                strArgument = "";
-            }
-
-            // A space is being used despite the first args start with -
-            // If the URL is appended right after '-' MSDEV fails with
-            // a CMD param problem as the first arg starts with -
-            strArgument += " ";
-            strArgument += strURL;
-
             if (!strBrowser.Equals(""))
             {
+                // The browser command is split at its first -. The text before it, trimmed, is the
+                // executable, and the rest are its arguments with %1 removed. For example, C:\b\x.exe
+                // -url %1 gives C:\b\x.exe, with -url followed by the URL.
+                strCmd = strBrowser.Substring(0, strBrowser.IndexOf("-"));
+                strCmd = strCmd.Trim();
+                strArgument = strBrowser.Substring(strBrowser.IndexOf("-"));
+                strArgument = strArgument.Replace("%1", "");
+
+                if (!strFireFoxPath.Equals("") && 
+                    strCmd.Contains(strFireFoxPath))
+                {
+                    // For firefox no argument
+                    strArgument = "";
+                }
+
+                // A space is being used despite the first args start with -
+                // If the URL is appended right after '-' MSDEV fails with
+                // a CMD param problem as the first arg starts with -
+                strArgument += " ";
+                strArgument += strURL;
+
                 try
                 {
                     Process processBrowser = new Process();

@@ -20,7 +20,7 @@ namespace SEWebInstall.Tests
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
         static readonly Dictionary<FieldInfo, object> tags = typeof(SEWebInstallIniParamTags).GetFields(Any).ToDictionary(f => f, f => f.GetValue(null));
 
-        public readonly string Folder = Path.Combine(Path.GetTempPath(), "sewi-" + Guid.NewGuid().ToString("N"));
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "sewi_" + Guid.NewGuid().ToString("N"));
         public readonly string Log;
         public frmSEWebInstall Main;
         public HttpListener Server;
@@ -46,6 +46,10 @@ namespace SEWebInstall.Tests
             SEWebInstallConstants.DownloadFilesToRestart.Clear();
             ((Dictionary<string, string>)typeof(SEWebInstallPackageCodes).GetField("dictPackageCodes", Any).GetValue(null)).Clear();
             SEWebInstallTelemetryData.strTelemetryUrl = "notset";
+            SEWebInstallTelemetryData.strPrevVersion = "";
+            foreach (FieldInfo f in typeof(SEWebInstallVideoLinks).GetFields(Any).Where(f => f.FieldType == typeof(string) && !f.IsLiteral))
+                f.SetValue(null, "");
+            ((Dictionary<int, string>)typeof(SEWebInstallVideoLinks).GetField("dictVideoLinks", Any).GetValue(null)).Clear();
             // The machine's free space is not what these tests are about.
             SEWebInstallConstants.SE_MIN_DISK_SPACE_REQUIRED_IN_KB = 1024;
             // A log of this test's own, as InitiateLog starts one.
@@ -72,6 +76,16 @@ namespace SEWebInstall.Tests
         }
 
         public frmProgress Progress => (frmProgress)Field(Main, "frmProgressShow");
+
+        /// <summary>The progress window opened behind the checks, without running its install steps.</summary>
+        public frmProgress ShowProgress()
+        {
+            ShowMain();
+            Detach(Progress, "Shown", "frmProgressShown");
+            Progress.Show();
+            Application.DoEvents();
+            return Progress;
+        }
 
         public static void Detach(Form form, string strEvent, string strHandler)
         {

@@ -14,7 +14,7 @@ namespace SEWebInstall.Tests
         [Fact]
         public void StartWritesIniAndEndsAtTheExpiryCheck()
         {
-            string strTemp = Path.Combine(Path.GetTempPath(), "sewi-start-" + Guid.NewGuid().ToString("N"));
+            string strTemp = Path.Combine(Path.GetTempPath(), "sewi_start_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(strTemp);
             // The program builds its paths with backslashes, so under Mono the log is a file
             // named "\SEWebInstall.log" in the temp folder.
