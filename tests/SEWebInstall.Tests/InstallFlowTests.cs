@@ -69,6 +69,22 @@ namespace SEWebInstall.Tests
             }
         }
 
+        /// <summary>Clicks the progress window's Cancel and answers Yes once the log holds the line.</summary>
+        static void CancelOnTheProgressWindowWhenLogged(Installer installer, string strLine)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                if (installer.LogText.Contains(strLine))
+                {
+                    timer.Dispose();
+                    Installer.Answer(DialogResult.Yes);
+                    Installer.Click(installer.Progress, "btnCancel_Click");
+                }
+            };
+            timer.Start();
+        }
+
         static void ClickNext(Installer installer, string strLocation)
         {
             Ctl(installer.Main, "txtInstallLocation").Text = strLocation;
@@ -172,17 +188,7 @@ namespace SEWebInstall.Tests
                 // The package download hangs until the test ends.
                 installer.WriteIni(ctx => { if (ctx.Request.HttpMethod == "GET") release.WaitOne(); return 200; });
                 installer.ShowMain();
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-                timer.Tick += (s, e) =>
-                {
-                    if (installer.LogText.Contains("Begin WebPackageDownloadManager"))
-                    {
-                        timer.Dispose();
-                        Installer.Answer(DialogResult.Yes);
-                        Installer.Click(installer.Progress, "btnCancel_Click");
-                    }
-                };
-                timer.Start();
+                CancelOnTheProgressWindowWhenLogged(installer, "Begin WebPackageDownloadManager");
                 ClickNext(installer, installer.Folder);
                 Installer.PumpUntil(() => installer.LogText.Contains("User Termination during Download."));
                 release.Set();
@@ -199,17 +205,7 @@ namespace SEWebInstall.Tests
                 installer.WriteIni(ctx => ctx.Request.HttpMethod != "GET" ? 200 : ++gets == 1 ? 500 : 403);
                 installer.ShowMain();
                 // With its only part dropped the download never completes: cancel it then.
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-                timer.Tick += (s, e) =>
-                {
-                    if (installer.LogText.Contains("Down load URL is not valid:"))
-                    {
-                        timer.Dispose();
-                        Installer.Answer(DialogResult.Yes);
-                        Installer.Click(installer.Progress, "btnCancel_Click");
-                    }
-                };
-                timer.Start();
+                CancelOnTheProgressWindowWhenLogged(installer, "Down load URL is not valid:");
                 ClickNext(installer, installer.Folder);
                 Installer.PumpUntil(() => installer.LogText.Contains("User Termination during Download."));
 
