@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -96,7 +95,7 @@ namespace SEWebInstall.Tests
         public static object Field(object obj, string strName) => obj.GetType().GetField(strName, Any).GetValue(obj);
 
         public static object Call(object obj, string strMethod, params object[] args) =>
-            (obj as Type ?? obj.GetType()).GetMethod(strMethod, Any, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(obj is Type ? null : obj, args);
+            obj.GetType().GetMethod(strMethod, Any, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(obj, args);
 
         public static void Click(object form, string strHandler) => Call(form, strHandler, form, EventArgs.Empty);
 
@@ -131,15 +130,13 @@ namespace SEWebInstall.Tests
         /// <summary>Points the replacement tags at a loopback server and writes the ini as the start does.</summary>
         public void WriteIni(Func<HttpListenerContext, int> answer = null)
         {
+            System.Net.Sockets.TcpListener probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
             Server = new HttpListener();
-            int port = 0;
-            for (int i = 0; Server.IsListening == false; i++)
-            {
-                port = new Random().Next(20000, 60000);
-                Server.Prefixes.Clear();
-                Server.Prefixes.Add("http://127.0.0.1:" + port + "/");
-                try { Server.Start(); } catch (HttpListenerException) when (i < 10) { Server = new HttpListener(); }
-            }
+            Server.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            Server.Start();
             new Thread(() =>
             {
                 while (Server.IsListening)
