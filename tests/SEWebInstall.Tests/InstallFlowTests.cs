@@ -247,21 +247,17 @@ namespace SEWebInstall.Tests
         [Fact]
         public void IniWithAMalformedDateOrVersionIsWrittenButRefused()
         {
-            using (new Installer())
+            foreach (string[] c in new[] { new[] { "INI_PARAM_DATE_TIME_GENERATED", "2026-02-07 06:06", "DateTimeGenerated=2026-02-07 06:06" },
+                                           new[] { "INI_PARAM_VERSION", "v222#xxxx>", "Version=v222" } })
             {
-                string strIni = "";
-                SEWebInstallUtilities.GetPackageIniFileLocation(ref strIni);
-                SEWebInstallIniParamTags.INI_PARAM_DATE_TIME_GENERATED = "2026-02-07 06:06";
-                Assert.False(SEWebInstallUtilities.WriteIniFileFromParamTags());
-                Assert.Contains("DateTimeGenerated=2026-02-07 06:06", File.ReadAllLines(strIni));
-            }
-            using (new Installer())
-            {
-                string strIni = "";
-                SEWebInstallUtilities.GetPackageIniFileLocation(ref strIni);
-                SEWebInstallIniParamTags.INI_PARAM_VERSION = "v222#xxxx>";
-                Assert.False(SEWebInstallUtilities.WriteIniFileFromParamTags());
-                Assert.Contains("Version=v222", File.ReadAllLines(strIni));
+                using (new Installer())
+                {
+                    string strIni = "";
+                    SEWebInstallUtilities.GetPackageIniFileLocation(ref strIni);
+                    typeof(SEWebInstallIniParamTags).GetField(c[0]).SetValue(null, c[1]);
+                    Assert.False(SEWebInstallUtilities.WriteIniFileFromParamTags());
+                    Assert.Contains(c[2], File.ReadAllLines(strIni));
+                }
             }
         }
 
