@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.CompilerServices;
 
 namespace SEWebInstall
 {
@@ -53,10 +54,11 @@ namespace SEWebInstall
         /// Write to the log file
         /// </summary>
         /// <param name="strToWrite">Line to append</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void WriteLog(string strToWrite)
         {
             // Opening in append mode for each line keeps the file closed between writes.
-            // Concurrent writers can fail with an IOException because the file is in use.
+            // Writers on other threads (download callbacks, restarts) wait for the file in turn.
             StreamWriter swLog = new StreamWriter(strLogFileName, true);
             swLog.WriteLine(strToWrite);
             swLog.Flush();

@@ -127,5 +127,16 @@ namespace SEWebInstall.Tests
             Assert.Equal("second run" + Environment.NewLine, File.ReadAllText(Numbered(1)));
             Assert.Equal("third run" + Environment.NewLine, File.ReadAllText(strLog));
         }
+
+        [Fact]
+        public void LogKeepsEveryLineWrittenFromSeveralThreads()
+        {
+            using (Installer installer = new Installer())
+            {
+                // Download callbacks and restarts write on threads of their own.
+                System.Threading.Tasks.Parallel.For(0, 1000, i => SEWebInstallLog.WriteLog("line " + i));
+                Assert.Equal(1000, File.ReadAllLines(installer.Log).Length);
+            }
+        }
     }
 }
