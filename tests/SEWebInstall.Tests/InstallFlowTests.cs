@@ -201,8 +201,16 @@ namespace SEWebInstall.Tests
             using (Installer installer = new Installer())
             {
                 int gets = 0;
-                // The first request fails, the retried one is refused.
-                installer.WriteIni(ctx => ctx.Request.HttpMethod != "GET" ? 200 : ++gets == 1 ? 500 : 403);
+                // The first request fails, the retried one is refused. The refusal comes after a
+                // network's delay: RestartDownload tracks its client only once the request is sent.
+                installer.WriteIni(ctx =>
+                {
+                    if (ctx.Request.HttpMethod != "GET")
+                        return 200;
+                    if (++gets > 1)
+                        System.Threading.Thread.Sleep(500);
+                    return gets == 1 ? 500 : 403;
+                });
                 installer.ShowMain();
                 // With its only part dropped the download never completes: cancel it then.
                 CancelOnTheProgressWindowWhenLogged(installer, "Down load URL is not valid:");

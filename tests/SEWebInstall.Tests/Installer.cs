@@ -61,7 +61,15 @@ namespace SEWebInstall.Tests
         public static string HostLog => Path.Combine(Path.GetTempPath(), "host-programs.log");
         public static string HostProgram => Path.Combine(TestPaths.Root, "stubs", "host-program.sh");
 
-        public string LogText => File.ReadAllText(Log);
+        // Read while sharing write access, so the program's own writes are never refused meanwhile.
+        public string LogText
+        {
+            get
+            {
+                using (StreamReader reader = new StreamReader(new FileStream(Log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                    return reader.ReadToEnd();
+            }
+        }
         public string[] HostCalls => File.Exists(HostLog) ? File.ReadAllLines(HostLog) : new string[0];
 
         /// <summary>The program's main window, shown with its Load handler (the start's checks) detached.</summary>

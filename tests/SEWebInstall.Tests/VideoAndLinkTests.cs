@@ -59,10 +59,12 @@ namespace SEWebInstall.Tests
                 SEWebInstallConstants.INSTALL_LANGUAGE = "German";
                 frmProgress progress = installer.ShowProgress();
 
+                int clicks = 0;
                 foreach (string strClicked in new[] { "pctVideo2", "lnkVideo4" })
                 {
                     Control clicked = (Control)Installer.Field(progress, strClicked);
                     Installer.Call(progress, clicked is PictureBox ? "PictureBoxClick" : "lnkVideoClick", clicked, EventArgs.Empty);
+                    WaitForHostCalls(installer, ++clicks);
                     int column = strClicked.Last() - '0';
                     for (int i = 0; i <= 5; i++)
                     {
@@ -87,6 +89,7 @@ namespace SEWebInstall.Tests
                 frmProgress progress = installer.ShowProgress();
                 LinkLabelLinkClickedEventArgs args = new LinkLabelLinkClickedEventArgs(null);
                 Installer.Call(progress, "lnkSEFaceBook_LinkClicked", progress, args);
+                WaitForHostCalls(installer, 1);
                 Installer.Call(progress, "lnkSECommunity_LinkClicked", progress, args);
                 Assert.Equal(new[]
                 {
