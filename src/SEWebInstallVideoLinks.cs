@@ -210,9 +210,9 @@ namespace SEWebInstall
             string strPath = SEWebInstallUtilities.GetActiveBrowserPath();
             if (!strPath.Equals(""))
             {
-                // Keeps only the text before the first "-", trimmed. Any hyphen, including one
-                // inside a folder name, cuts the path at that point.
-                int intIndex = strPath.IndexOf("-");
+                // Keeps only the text before the first " -", trimmed, so a hyphen inside a folder
+                // name stays in the path.
+                int intIndex = strPath.IndexOf(" -");
                 if (intIndex >= 0)
                 {
                     strPath = strPath.Substring(0, intIndex);

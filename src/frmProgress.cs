@@ -42,6 +42,11 @@ namespace SEWebInstall
         /// Keep track of the maximum percentage completed by all clients
         /// </summary>
         private Dictionary<object, int> webClientsDict = new Dictionary<object, int>();
+
+        /// <summary>
+        /// The window thread's context, through which every download client raises its events
+        /// </summary>
+        private SynchronizationContext uiContext;
         #endregion
 
         #region "Class initialization and event handlers"
@@ -151,26 +156,45 @@ namespace SEWebInstall
             // google drive path
             string strFileName = "";
 
-            if (SEWebInstallConstants.DownloadFilesToRestart.Count > 0)
+            // pause for some time, on this thread so that the window stays responsive. A cancel
+            // meanwhile ends the download, and nothing is restarted.
+            System.Threading.Thread.Sleep(5000);
+
+            // The new client raises its events on the window's thread, like the first clients.
+            SynchronizationContext.SetSynchronizationContext(uiContext);
+
+            if (!bTerminateApplication && SEWebInstallConstants.DownloadFilesToRestart.Count > 0)
             {
                 // This takes whichever entry is first, not necessarily the one queued by the
-                // thread's starter. One thread is started per queued entry, so each entry is still
-                // taken once.
-                KeyValuePair<string, string> file = SEWebInstallConstants.DownloadFilesToRestart.ElementAt(0);
-                strUrl = file.Key;
-                strFileName = file.Value;
-
-                // remove the file for which the restart is initiated
-                SEWebInstallConstants.DownloadFilesToRestart.Remove(strUrl);
-
-                // The partial file is deleted and the chunk starts again from zero. It is tracked
-                // at 0, so the overall mean drops until the chunk catches up.
-                InitiateWebClientForDownload(ref wc, strUrl, strFileName);
-
-                lock (webClientsDict)
+                // thread's starter. One thread is started per queued entry, and the lock lets one
+                // thread at a time take an entry, so each entry is still taken once.
+                lock (SEWebInstallConstants.DownloadFilesToRestart)
                 {
-                    // start tracking download progress
-                    webClientsDict.Add(wc, 0);
+                    KeyValuePair<string, string> file = SEWebInstallConstants.DownloadFilesToRestart.ElementAt(0);
+                    strUrl = file.Key;
+                    strFileName = file.Value;
+
+                    // remove the file for which the restart is initiated
+                    SEWebInstallConstants.DownloadFilesToRestart.Remove(strUrl);
+                }
+
+                // The new client takes the chunk's place on the window's thread before any of its
+                // events can get there. It is tracked at 0, so the overall mean stays below 100
+                // until the chunk catches up.
+                uiContext.Post(delegate { webClientsDict.Remove(strUrl); webClientsDict.Add(wc, 0); }, null);
+
+                // The partial file is deleted and the chunk starts again from zero.
+                try
+                {
+                    InitiateWebClientForDownload(ref wc, strUrl, strFileName);
+                }
+                catch (Exception ex)
+                {
+                    // A file still held after every attempt drops the chunk, as a 403 does. The
+                    // package check then finds it missing.
+                    uiContext.Post(delegate { webClientsDict.Remove(wc); }, null);
+                    SEWebInstallLog.WriteLog("Down load of file:" + strFileName + " has not restarted:" + ex.Message);
+                    return;
                 }
                 SEWebInstallLog.WriteLog("Down load of file:" + strFileName + " has restarted");
             }
@@ -279,17 +303,21 @@ namespace SEWebInstall
                 {
                     // remove the percentage calculation client from dictionary and dispose the downloader
                     webClientsDict.Remove(downloader);
+                    // The chunk stays in the mean at 0 under its URL until RestartDownload tracks
+                    // its new client, so the other chunks alone cannot bring the bar to 100.
+                    webClientsDict.Add(strUrl, 0);
                     // This branch runs only while the user has not cancelled and the network is
                     // up. The failed client is disposed here, and RestartDownload creates a new
                     // one for the same file.
                     downloader.Dispose();
                     downloader = null;
 
-                    // pause for some time
-                    System.Threading.Thread.Sleep(5000);
-
-                    // add the file to the download files dictionary
-                    SEWebInstallConstants.DownloadFilesToRestart.Add(strUrl, strFileName);
+                    // add the file to the download files dictionary, which restart threads take
+                    // entries from meanwhile
+                    lock (SEWebInstallConstants.DownloadFilesToRestart)
+                    {
+                        SEWebInstallConstants.DownloadFilesToRestart.Add(strUrl, strFileName);
+                    }
 
 
                     // start a new thread to invoke the WebClient restarter as WebClient has to run in STA
@@ -376,7 +404,15 @@ namespace SEWebInstall
                 // try repeatatively for a few seconds till the file is released by other process.
                 do
                 {
-                    System.IO.File.Delete(strFileName);
+                    // While the file is still held, Delete throws and it is tried again a second
+                    // later.
+                    try
+                    {
+                        System.IO.File.Delete(strFileName);
+                    }
+                    catch (IOException)
+                    {
+                    }
                     intRetry++;
                     Thread.Sleep(1000);
                 } while (System.IO.File.Exists(strFileName) && intRetry <= 5);
@@ -438,7 +474,9 @@ namespace SEWebInstall
 
             // Clients started from this thread raise their progress and completion events through
             // its message queue. The wait loop below pumps that queue with DoEvents, which is what
-            // moves the bar and ends the loop.
+            // moves the bar and ends the loop. RestartDownload gives its clients this context too.
+            uiContext = SynchronizationContext.Current;
+
             try
             {
                 foreach (KeyValuePair<string, string> file in SEWebInstallConstants.DownloadFiles)
@@ -512,10 +550,11 @@ namespace SEWebInstall
                 // loop through the file web client and dispose the resources
                 SEWebInstallLog.WriteLog("Disposing WebClient objects");
                 // Every client still tracked is disposed, finished ones included. Clients removed
-                // after an error were disposed or dropped earlier.
+                // after an error were disposed or dropped earlier, and a chunk still waiting for
+                // its restart is tracked by its URL alone.
                 foreach (KeyValuePair<object, int> client in webClientsDict)
                 {
-                    if (client.Key != null)
+                    if (client.Key is WebClient)
                     {
                         ((WebClient)client.Key).Dispose();
                     }
@@ -1815,8 +1854,9 @@ namespace SEWebInstall
             foreach (KeyValuePair<object, int> client in webClientsDict)
             {
                 // CancelAsync makes each client complete. If that completion carries an error, the
-                // flag set above keeps DownLoadComplete from queuing a restart.
-                if (client.Key != null)
+                // flag set above keeps DownLoadComplete from queuing a restart. A chunk waiting for
+                // its restart has no client yet.
+                if (client.Key is WebClient)
                 {
                     ((WebClient)client.Key).CancelAsync();
                 }
@@ -1935,7 +1975,8 @@ namespace SEWebInstall
                     processStartInfo.Arguments = strVideoLink;
                     processStartInfo.CreateNoWindow = false;
                     processStartInfo.UseShellExecute = true;
-                    processStartInfo.Verb = "runas";
+                    // Opened with the user's own rights: a player or browser needs no elevation.
+                    processStartInfo.Verb = "open";
                     processVideo.StartInfo = processStartInfo;
                     processVideo.Start();
 
@@ -2042,12 +2083,18 @@ namespace SEWebInstall
             strBrowser = SEWebInstallUtilities.GetActiveBrowserPath();
             if (!strBrowser.Equals(""))
             {
-                // The browser command is split at its first -. The text before it, trimmed, is the
-                // executable, and the rest are its arguments with %1 removed. For example, C:\b\x.exe
-                // -url %1 gives C:\b\x.exe, with -url followed by the URL.
-                strCmd = strBrowser.Substring(0, strBrowser.IndexOf("-"));
+                // The browser command is split at its first " -", so a - inside a folder name stays
+                // in the path. The text before it, trimmed, is the executable, and the rest are its
+                // arguments with %1 removed. For example, C:\b-1\x.exe -url %1 gives C:\b-1\x.exe,
+                // with -url followed by the URL. A command with no " -" is the executable alone.
+                int intIndex = strBrowser.IndexOf(" -");
+                if (intIndex < 0)
+                {
+                    intIndex = strBrowser.Length;
+                }
+                strCmd = strBrowser.Substring(0, intIndex);
                 strCmd = strCmd.Trim();
-                strArgument = strBrowser.Substring(strBrowser.IndexOf("-"));
+                strArgument = strBrowser.Substring(intIndex);
                 strArgument = strArgument.Replace("%1", "");
 
                 if (!strFireFoxPath.Equals("") && 
@@ -2071,7 +2118,8 @@ namespace SEWebInstall
                     processStartInfo.Arguments = strArgument;
                     processStartInfo.CreateNoWindow = false;
                     processStartInfo.UseShellExecute = true;
-                    processStartInfo.Verb = "runas";
+                    // Opened with the user's own rights: a browser needs no elevation.
+                    processStartInfo.Verb = "open";
                     processStartInfo.WindowStyle = ProcessWindowStyle.Normal;
                     processBrowser.StartInfo = processStartInfo;
                     processBrowser.Start();

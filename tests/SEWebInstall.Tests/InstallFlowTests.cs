@@ -201,15 +201,12 @@ namespace SEWebInstall.Tests
             using (Installer installer = new Installer())
             {
                 int gets = 0;
-                // The first request fails, the retried one is refused. The refusal comes after a
-                // network's delay: RestartDownload tracks its client only once the request is sent.
+                // The first request fails, the retried one is refused.
                 installer.WriteIni(ctx =>
                 {
                     if (ctx.Request.HttpMethod != "GET")
                         return 200;
-                    if (++gets > 1)
-                        System.Threading.Thread.Sleep(500);
-                    return gets == 1 ? 500 : 403;
+                    return ++gets == 1 ? 500 : 403;
                 });
                 installer.ShowMain();
                 // With its only part dropped the download never completes: cancel it then.
@@ -223,6 +220,48 @@ namespace SEWebInstall.Tests
                 Assert.Contains("Down load of file:" + strPackage + " has restarted", installer.LogText);
                 Assert.Empty(SEWebInstallConstants.DownloadFilesToRestart);
                 Assert.False(File.Exists(strPackage));
+            }
+            using (System.Threading.ManualResetEvent failed = new System.Threading.ManualResetEvent(false))
+            using (Installer installer = new Installer())
+            {
+                int gets = 0;
+                // The package fails once and its restart answers a second later; the other part
+                // finishes while the package waits for its restart.
+                installer.WriteIni(ctx =>
+                {
+                    if (ctx.Request.HttpMethod != "GET")
+                        return 200;
+                    if (ctx.Request.Url.AbsolutePath.EndsWith(".001"))
+                    {
+                        failed.WaitOne();
+                        System.Threading.Thread.Sleep(300);
+                        return 200;
+                    }
+                    if (System.Threading.Interlocked.Increment(ref gets) == 1)
+                    {
+                        failed.Set();
+                        return 500;
+                    }
+                    System.Threading.Thread.Sleep(1000);
+                    return 200;
+                });
+                string strUrl = SEWebInstallConstants.DownloadFiles.Values.Single();
+                SEWebInstallConstants.DownloadFiles.Add("Solid_Edge_Web_Package_2026.7z.001", strUrl.Replace(".exe", ".7z.001"));
+                installer.ShowMain();
+                // Every client, the restarted one too, moves the bar on the window's thread only.
+                int windowThread = System.Threading.Thread.CurrentThread.ManagedThreadId;
+                bool bOtherThread = false;
+                ((Control)Installer.Field(installer.Progress, "prgDownload")).Invalidated += (s, e) =>
+                    bOtherThread |= System.Threading.Thread.CurrentThread.ManagedThreadId != windowThread;
+                ClickNext(installer, installer.Folder);
+                Installer.PumpUntil(() => installer.LogText.Contains("Downloaded package is invalid. Terminating"));
+                Assert.False(bOtherThread);
+
+                // Both parts were whole when the package was checked.
+                string strSha = BitConverter.ToString(SHA512.Create().ComputeHash(installer.Package)).Replace("-", "").ToLower();
+                foreach (string strFile in SEWebInstallConstants.DownloadFiles.Keys)
+                    Assert.Contains("Package File:" + SEWebInstallConstants.STR_ROOT_FOLDER + "\\" + strFile + " - Computed checksum :" + strSha, installer.LogText);
+                Assert.Equal(2, gets);
             }
         }
 

@@ -152,10 +152,14 @@ namespace SEWebInstall.Tests
                     HttpListenerContext ctx;
                     try { ctx = Server.GetContext(); } catch { return; }
                     lock (Requests) Requests.Add(ctx.Request.HttpMethod + " " + ctx.Request.Url.AbsolutePath);
-                    ctx.Response.StatusCode = answer == null ? 200 : answer(ctx);
-                    if (ctx.Response.StatusCode == 200 && ctx.Request.HttpMethod == "GET")
-                        ctx.Response.OutputStream.Write(Package, 0, Package.Length);
-                    ctx.Response.Close();
+                    // Each request is answered on a thread of its own, so a slow answer holds back no other.
+                    ThreadPool.QueueUserWorkItem(_ =>
+                    {
+                        ctx.Response.StatusCode = answer == null ? 200 : answer(ctx);
+                        if (ctx.Response.StatusCode == 200 && ctx.Request.HttpMethod == "GET")
+                            ctx.Response.OutputStream.Write(Package, 0, Package.Length);
+                        ctx.Response.Close();
+                    });
                 }
             }) { IsBackground = true }.Start();
 

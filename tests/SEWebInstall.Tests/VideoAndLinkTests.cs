@@ -15,12 +15,12 @@ namespace SEWebInstall.Tests
         const string AppPaths = @"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\";
 
         // The registry keys the program reads, as a Windows machine would hold them.
-        static string RegisterBrowser(Installer installer)
+        static string RegisterBrowser(Installer installer, string strArgs = " -osint -url %1")
         {
             string strBrowser = Path.Combine(installer.Folder, "browser.exe");
-            File.Copy(Installer.HostProgram, strBrowser);
+            File.Copy(Installer.HostProgram, strBrowser, true);
             Registry.CurrentUser.CreateSubKey(UserChoice).SetValue("ProgId", ProgId);
-            Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Classes\" + ProgId + @"\shell\open\command").SetValue("", strBrowser + " -osint -url %1");
+            Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Classes\" + ProgId + @"\shell\open\command").SetValue("", strBrowser + strArgs);
             return strBrowser;
         }
 
@@ -102,6 +102,11 @@ namespace SEWebInstall.Tests
                 Installer.Call(progress, "lnkSECommunity_LinkClicked", progress, args);
                 System.Threading.Thread.Sleep(500);
                 Assert.Equal(2, installer.HostCalls.Length);
+
+                // A command with no switches is the browser alone.
+                RegisterBrowser(installer, "");
+                Installer.Call(progress, "lnkSECommunity_LinkClicked", progress, args);
+                Assert.Equal(strBrowser + " [" + SEWebInstallConstants.SE_COMMUNITY_URL + "]", WaitForHostCalls(installer, 3)[2]);
             }
         }
 
