@@ -262,7 +262,7 @@ namespace SEWebInstall
                 webRequest.Timeout = 60000;
                 webRequest.Method = "HEAD";
                 webRequest.UserAgent = "SE WebInstaller Connectivity Test";
-                webRequest.GetResponse();
+                webRequest.GetResponse().Close();
                 result = true;
             }
             catch (System.Net.WebException webex)
@@ -568,6 +568,7 @@ namespace SEWebInstall
             string strValue = "";
             DateTime resultDate;
             int strDate;
+            StreamWriter swWriteIni = null;
             try
             {
                 GetPackageIniFileLocation(ref strIniFile);
@@ -576,7 +577,7 @@ namespace SEWebInstall
                 {
                     File.Delete(strIniFile);
                 }
-                StreamWriter swWriteIni = new StreamWriter(strIniFile, true);
+                swWriteIni = new StreamWriter(strIniFile, true);
                 strValue = GetParamValueFromReplacementTag(SEWebInstallIniParamTags.INI_PARAM_DATE_TIME_GENERATED);
                 
                 // The date must be in "MM/dd/yyyy HH:mm" format using the invariant culture. A
@@ -670,8 +671,8 @@ namespace SEWebInstall
 
                 SEWebInstallConstants.INSTALL_LANGUAGE = GetWebInstallerExecutionLanguage();
 
-                // The writer is closed only on the normal path. If an exception occurs earlier,
-                // the stream is left for the garbage collector.
+                // On an exception the catch below closes the writer, so a later rewrite can delete
+                // the file.
                 swWriteIni.Flush();
                 swWriteIni.Close();
                 // Any logged parse problem keeps bParseStatus false for the rest of the method.
@@ -681,6 +682,16 @@ namespace SEWebInstall
             {
                 bResult = false;
                 SEWebInstallLog.WriteLog("WriteIniFileFromParamTags: Error in writing Ini" + e.ToString());
+                if (swWriteIni != null)
+                {
+                    try
+                    {
+                        swWriteIni.Close();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
             }
             return bResult;
         }
@@ -722,17 +733,20 @@ namespace SEWebInstall
             {
                 try
                 {
-                    FileStream file = File.OpenRead(strPackageFile);
-                    // The digest is lowercase hex without dashes, 128 characters for SHA-512. If
-                    // hashing fails, the empty string is compared and the check fails.
-                    file.Position = 0;
+                    // The file is closed on every path, so a failed hash leaves it unlocked.
+                    using (FileStream file = File.OpenRead(strPackageFile))
+                    {
+                        // The digest is lowercase hex without dashes, 128 characters for SHA-512. If
+                        // hashing fails, the empty string is compared and the check fails.
+                        file.Position = 0;
                     
-                    byte[] hashBytes = SHA512.Create().ComputeHash(file);
-                    file.Close();
+                        byte[] hashBytes = SHA512.Create().ComputeHash(file);
+                        file.Close();
                     
-                    strComputedCheckSum = BitConverter.ToString(hashBytes);
-                    strComputedCheckSum = strComputedCheckSum.Replace("-", "");
-                    strComputedCheckSum = strComputedCheckSum.ToLower();
+                        strComputedCheckSum = BitConverter.ToString(hashBytes);
+                        strComputedCheckSum = strComputedCheckSum.Replace("-", "");
+                        strComputedCheckSum = strComputedCheckSum.ToLower();
+                    }
                 }
                 catch (Exception e)
                 {
@@ -1104,9 +1118,10 @@ namespace SEWebInstall
             }
 
             strPath += "?Source=WebInstaller";
-            strPath = strPath + "&ActivationCode=" + SEWebInstallIniParamTags.INI_PARAM_ACTIVATION_CODE;
-            strPath = strPath + "&Action=" + strAction;
-            strPath = strPath + "&Data=" + strData;
+            strPath = strPath + "&ActivationCode=" + GetParamValueFromReplacementTag(SEWebInstallIniParamTags.INI_PARAM_ACTIVATION_CODE);
+            // Escaped, so a space, & or # in a message stays inside its own field.
+            strPath = strPath + "&Action=" + Uri.EscapeDataString(strAction);
+            strPath = strPath + "&Data=" + Uri.EscapeDataString(strData);
             strPath = strPath + "&Result=" + strResult;
 
             HttpWebResponse result = null;

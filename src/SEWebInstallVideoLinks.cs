@@ -167,6 +167,7 @@ namespace SEWebInstall
                     strWindowsMediaPlayer = strValue;
                     bReturn = true;
                 }
+                sk1.Close();
             }
 
             return bReturn;

@@ -1081,6 +1081,12 @@ namespace SEWebInstall
             // On the activation-only path, strInstallLocation may still lack its trailing
             // backslash. CopyDownloadInfoIni handles both forms.
             CopyDownloadInfoIni(strInstallLocation);
+            // A missing Preferences folder ends the installer before activation.
+            if (bTerminateApplication)
+            {
+                Application.Exit();
+                return;
+            }
 
             SEWebInstallLog.WriteLog("***Begin license activation");
 

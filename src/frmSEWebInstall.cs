@@ -31,7 +31,7 @@ namespace SEWebInstall
             String strInstallLocation = txtInstallLocation.Text;
             strInstallLocation = strInstallLocation.Trim();
 
-            if (!InstallerWrapperTools.SEInstallerWrapperAPIs.IsInstallFolderOK(txtInstallLocation.Text))
+            if (!InstallerWrapperTools.SEInstallerWrapperAPIs.IsInstallFolderOK(strInstallLocation))
             {
                 txtInstallLocation.SelectAll();
                 txtInstallLocation.Focus();

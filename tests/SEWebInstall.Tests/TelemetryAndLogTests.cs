@@ -78,8 +78,10 @@ namespace SEWebInstall.Tests
             using (TelemetryServer server = new TelemetryServer(installer.Folder))
             {
                 SEWebInstallTelemetryData.strTelemetryUrl = server.Url;
+                // The code is sent without its replacement-tag framing.
+                SEWebInstallIniParamTags.INI_PARAM_ACTIVATION_CODE = "1234567890ABCDEF#xxxx>";
                 SEWebInstallUtilities.SendTelemtryData("999", "User termination on the first dialog");
-                Assert.Equal(new[] { "POST /c2o/audit/?Source=WebInstaller&ActivationCode=0000000000000000&Action=User Termination&Data=User termination on the first dialog&Result=ERROR HTTP/1.1" }, server.Requests);
+                Assert.Equal(new[] { "POST /c2o/audit/?Source=WebInstaller&ActivationCode=1234567890ABCDEF&Action=User Termination&Data=User termination on the first dialog&Result=ERROR HTTP/1.1" }, server.Requests);
             }
         }
 
