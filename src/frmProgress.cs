@@ -157,13 +157,13 @@ namespace SEWebInstall
             string strFileName = "";
 
             // pause for some time, on this thread so that the window stays responsive. A cancel
-            // meanwhile ends the download, and nothing is restarted.
+            // or a lost network meanwhile ends the download, and nothing is restarted.
             System.Threading.Thread.Sleep(5000);
 
             // The new client raises its events on the window's thread, like the first clients.
             SynchronizationContext.SetSynchronizationContext(uiContext);
 
-            if (!bTerminateApplication && SEWebInstallConstants.DownloadFilesToRestart.Count > 0)
+            if (!bTerminateApplication && !bNetworkFailure && SEWebInstallConstants.DownloadFilesToRestart.Count > 0)
             {
                 // This takes whichever entry is first, not necessarily the one queued by the
                 // thread's starter. One thread is started per queued entry, and the lock lets one
