@@ -278,6 +278,10 @@ namespace SEWebInstall
                 {
                     result = true;
                     SEWebInstallLog.WriteLog("CanAccessWebsite - WebException Status:" + webex.Status.ToString() + "Message: " + webex.Message + "Resopnse: " + webex.Response);
+                    if (webex.Response != null)
+                    {
+                        webex.Response.Close();
+                    }
                 }
             }
             finally
