@@ -391,7 +391,7 @@ namespace SEWebInstall
             }
             // True only once the list holds exactly 28 entries. The main package is added to the
             // list before any chunks, so 1 package plus 27 chunk URLs reaches 28.
-            if (SEWebInstallConstants.DownloadFiles.Count==28)
+            if (SEWebInstallConstants.DownloadFiles.Count == SEWebInstallConstants.NUMBER_OF_CHUNKS)
             {
                 bResult = true;
             }
