@@ -571,7 +571,7 @@ namespace SEWebInstall
             string strIniFile = "";
             string strValue = "";
             DateTime resultDate;
-            int strDate;
+            int intVersion;
             StreamWriter swWriteIni = null;
             try
             {
@@ -603,7 +603,7 @@ namespace SEWebInstall
                 strValue = GetParamValueFromReplacementTag(SEWebInstallIniParamTags.INI_PARAM_VERSION);
 
                 // The version must parse as a 32-bit integer. The parsed number is not used.
-                bResult = Int32.TryParse(strValue, out strDate);
+                bResult = Int32.TryParse(strValue, out intVersion);
                 if (bResult == false)
                 {
                     bParseStatus = false;

@@ -156,10 +156,10 @@ namespace SEWebInstall
             string strKey = WMP_KEY;
             string strValue = "";
             
-            RegistryKey sk1 = Registry.LocalMachine.OpenSubKey(strKey); //getting Existing key
-            if (sk1 != null)
+            RegistryKey regKeyAppRoot = Registry.LocalMachine.OpenSubKey(strKey); //getting Existing key
+            if (regKeyAppRoot != null)
             {
-                object objValue = sk1.GetValue(""); // passing an empty name to receive the default key value.
+                object objValue = regKeyAppRoot.GetValue(""); // passing an empty name to receive the default key value.
                 strValue = (objValue != null ? objValue.ToString() : ""); // Converting key value to string
 
                 if (File.Exists(strValue))
@@ -167,7 +167,7 @@ namespace SEWebInstall
                     strWindowsMediaPlayer = strValue;
                     bReturn = true;
                 }
-                sk1.Close();
+                regKeyAppRoot.Close();
             }
 
             return bReturn;

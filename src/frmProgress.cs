@@ -572,8 +572,8 @@ namespace SEWebInstall
         private void ValidateChunkUrls()
         {
             int intPackageFilesCount = 0;
-            SEWebInstallPackageCodes cls = new SEWebInstallPackageCodes();
-            intPackageFilesCount = cls.GetPackageFilesCount();
+            SEWebInstallPackageCodes thisPackageCodes = new SEWebInstallPackageCodes();
+            intPackageFilesCount = thisPackageCodes.GetPackageFilesCount();
 
             // Remove invalid entries
             List<string> filesToRemove = new List<string>();
@@ -1930,14 +1930,14 @@ namespace SEWebInstall
             // Firefox player is preferred player.Unless
             // the function is modified those settings other preferencies
             // will not be considered
-            SEWebInstallVideoLinks cls = new SEWebInstallVideoLinks();
+            SEWebInstallVideoLinks thisVideoLinks = new SEWebInstallVideoLinks();
 
             // Check for firefox
             string strPlayer = "";
 
             AdjustLinkAndImageProperties(intVideoIdx);
 
-            strPlayer = cls.GetCurrentPlayer();
+            strPlayer = thisVideoLinks.GetCurrentPlayer();
 
             // If user is not prefered firefox, select player as per 
             // preference order WMPlayer-> IE
@@ -1948,10 +1948,10 @@ namespace SEWebInstall
                 // This fallback runs only when no current player is set. It tries Windows Media
                 // Player, then Internet Explorer, then Firefox, each only if its file exists. If
                 // none exists, no video is started.
-                strPlayer = cls.GetWmplayerPath();
+                strPlayer = thisVideoLinks.GetWmplayerPath();
                 if (strPlayer.Equals("") || !File.Exists(strPlayer))
                 {
-                    strPlayer = cls.GetInternetExplorerPath();
+                    strPlayer = thisVideoLinks.GetInternetExplorerPath();
                     if (strPlayer.Equals("") || !File.Exists(strPlayer))
                     {
                         strPlayer = "";
@@ -1961,7 +1961,7 @@ namespace SEWebInstall
                 // If user doesn't have WMPlayer and IE then check for firefox
                 if (strPlayer.Equals("") || !File.Exists(strPlayer))
                 {
-                    strPlayer = cls.GetFirefoxPath();
+                    strPlayer = thisVideoLinks.GetFirefoxPath();
                     if (strPlayer.Equals("") || !File.Exists(strPlayer))
                     {
                         strPlayer = "";
@@ -1972,7 +1972,7 @@ namespace SEWebInstall
             // If user had one of the video players then can play video
             if (!strPlayer.Equals(""))
             {
-                string strVideoLink = cls.GetVideoLink(intVideoIdx);
+                string strVideoLink = thisVideoLinks.GetVideoLink(intVideoIdx);
                 try
                 {
                     processVideo = new Process();
@@ -1987,13 +1987,13 @@ namespace SEWebInstall
                     processVideo.Start();
 
                     string strTempLink = "";
-                    int u32LastIndex = 0;
+                    int intLastIndex = 0;
                     // The text after the last / is sent as telemetry, so a/b/c gives c. With no /,
                     // LastIndexOf returns -1 and the whole link is sent.
-                    u32LastIndex = strVideoLink.LastIndexOf("/");
-                    if(strVideoLink.Length > u32LastIndex)
+                    intLastIndex = strVideoLink.LastIndexOf("/");
+                    if(strVideoLink.Length > intLastIndex)
                     {
-                        strTempLink = strVideoLink.Substring(u32LastIndex + 1);
+                        strTempLink = strVideoLink.Substring(intLastIndex + 1);
                         SEWebInstallUtilities.SendTelemtryData("Over view Video", strTempLink);
                     }
                 }
@@ -2006,8 +2006,8 @@ namespace SEWebInstall
         private void AdjustLinkAndImageProperties(int intPctIndex)
         {
             // Colours for pict box
-            Color A   = System.Drawing.Color.FromArgb(92, 187, 218);   // Selected 
-            Color inA = System.Drawing.Color.FromArgb(255, 255, 255);  // Unselected
+            Color colorSelected   = System.Drawing.Color.FromArgb(92, 187, 218);
+            Color colorUnselected = System.Drawing.Color.FromArgb(255, 255, 255);
 
             string strLinkName = "lnkVideo";
             string strPctName = "pctVideo";
@@ -2017,17 +2017,17 @@ namespace SEWebInstall
             // Indexes 0 to 7 are looked up by name. Names missing from panel1 return null and are
             // skipped, so only the six thumbnails and links change. An index outside the range,
             // such as the 10 passed from frmProgress_OnLoad, leaves every video unselected.
-            for(int u32Index = 0; u32Index <= 7; u32Index++)
+            for(int intIndex = 0; intIndex <= 7; intIndex++)
             {
                 strLinkName = "lnkVideo";
                 strPctName = "pctVideo";
-                strPctName += u32Index.ToString();
-                strLinkName += u32Index.ToString();
+                strPctName += intIndex.ToString();
+                strLinkName += intIndex.ToString();
                 lblLink = (LinkLabel) panel1.Controls[strLinkName];
                 pctVideo = (PictureBox) panel1.Controls[strPctName];
 
                 // Select the selected column only
-                if (u32Index == intPctIndex)
+                if (intIndex == intPctIndex)
                 {
                     if(lblLink !=null)
                     {
@@ -2035,7 +2035,7 @@ namespace SEWebInstall
                     }
                     if (pctVideo != null)
                     {
-                        pctVideo.BackColor = A;
+                        pctVideo.BackColor = colorSelected;
                     }
                 }
                 // Deselect other columns
@@ -2047,7 +2047,7 @@ namespace SEWebInstall
                     }
                     if (pctVideo != null)
                     {
-                        pctVideo.BackColor = inA;
+                        pctVideo.BackColor = colorUnselected;
                     }
                 }
             }
@@ -2084,8 +2084,8 @@ namespace SEWebInstall
             string strArgument = "";
             string strFireFoxPath = "";
 
-            SEWebInstallVideoLinks cls = new SEWebInstallVideoLinks();
-            strFireFoxPath = cls.GetFirefoxPath();
+            SEWebInstallVideoLinks thisVideoLinks = new SEWebInstallVideoLinks();
+            strFireFoxPath = thisVideoLinks.GetFirefoxPath();
             strBrowser = SEWebInstallUtilities.GetActiveBrowserPath();
             if (!strBrowser.Equals(""))
             {
