@@ -817,9 +817,8 @@ namespace SEWebInstall
                                 File.Delete(strFilePath);
                             }
                         }
-                        catch(Exception e)
+                        catch(Exception)
                         {
-                            e.ToString();
                         }
                     }
                     else
@@ -901,15 +900,13 @@ namespace SEWebInstall
             string OSName = "Unknown";
 
             OperatingSystem osInfo = Environment.OSVersion;
-            OperatingSystem osVersion = Environment.OSVersion;
             NativeMethods.OSVERSIONINFOEX osInfoEx;
             osInfoEx = new NativeMethods.OSVERSIONINFOEX();
             // GetVersionEx requires the structure size to be set before the call. It is used here
             // only for wProductType.
             osInfoEx.dwOSVersionInfoSize = Marshal.SizeOf(typeof(NativeMethods.OSVERSIONINFOEX));
             NativeMethods.GetVersionEx(ref osInfoEx);
-            PlatformID id = osVersion.Platform;
-            switch (id)
+            switch (osInfo.Platform)
             {
                 case PlatformID.Win32Windows:
                     {
@@ -1043,7 +1040,7 @@ namespace SEWebInstall
                 case "0": // MenuClick.Start
                     string strVersion = "";
                     strAction = "WebInstaller Start";
-                    strVersion = System.Diagnostics.FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location).ProductVersion; ;
+                    strVersion = System.Diagnostics.FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location).ProductVersion;
                     strData = "WebInstaller Version:" + strVersion + " | Language:" + SEWebInstallUtilities.GetWebInstallerExecutionLanguage();
                     break;
                 case "1": // MenuClick.ReadRootIni

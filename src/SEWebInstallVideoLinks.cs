@@ -153,10 +153,9 @@ namespace SEWebInstall
         public bool IsWMP_Exist()
         {
             bool bReturn = false;
-            string strKey = WMP_KEY;
             string strValue = "";
             
-            RegistryKey regKeyAppRoot = Registry.LocalMachine.OpenSubKey(strKey); //getting Existing key
+            RegistryKey regKeyAppRoot = Registry.LocalMachine.OpenSubKey(WMP_KEY); //getting Existing key
             if (regKeyAppRoot != null)
             {
                 object objValue = regKeyAppRoot.GetValue(""); // passing an empty name to receive the default key value.

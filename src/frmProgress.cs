@@ -1411,7 +1411,6 @@ namespace SEWebInstall
                 // An existing copy moves to the first free name, starting from
                 // SEDownload_Info_0.ini, so earlier copies are never overwritten.
                 uint uExt = 0;
-                strRenameTo = strSEDownloadInfoFile;
                 strRenameTo = strSEDownloadInfoFile.Replace(".ini", "_" + uExt.ToString() + ".ini");
                 while (System.IO.File.Exists(strRenameTo))
                 {
@@ -1514,8 +1513,6 @@ namespace SEWebInstall
         {
             // Errors are only logged here. Whether extraction worked is decided later by the
             // checks for the Solid Edge folder and setup.exe.
-            BackgroundWorker bkworker = sender as BackgroundWorker;
-
             //Check whether any errors occured in the thread process
             if ((e.Error != null))
             {
@@ -1611,8 +1608,6 @@ namespace SEWebInstall
 
             // Errors are only logged here. The Edge.exe check in frmProgressShown decides whether
             // installation succeeded.
-            BackgroundWorker bkworker = sender as BackgroundWorker;
-
             //Check whether any errors occured in the thread process
             if ((e.Error != null))
             {
@@ -1682,8 +1677,6 @@ namespace SEWebInstall
         /// <param name="e"></param>
         private void bkWorkerMPInstall_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-
-            BackgroundWorker bkworker = sender as BackgroundWorker;
 
             //Check whether any errors occured in the thread process
             if ((e.Error != null))

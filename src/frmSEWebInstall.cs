@@ -50,7 +50,6 @@ namespace SEWebInstall
             if (!SEWebInstallUtilities.IsNetworkConnected())
             {
                 SEWebInstallLog.WriteLog("Not Connected to Internet Next button Click - terminating");
-                String strNetworkFailure = L10NStrings.GetStringForResourceID("STR_NETWORK_FAILURE");
                 MessageBox.Show(L10NStrings.GetStringForResourceID("STR_NETWORK_FAILURE"), L10NStrings.GetStringForResourceID("STR_TITLE"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 SEWebInstallUtilities.SendTelemtryData("888", "About to initiate download, No internet connection.");
                 Application.Exit();
